@@ -3,6 +3,7 @@ namespace NelkenScale.Tests
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;
+	using System.IO;
 	using System.Reflection;
 	using System.Runtime.InteropServices;
 	using System.Threading;
@@ -129,6 +130,14 @@ namespace NelkenScale.Tests
 				Pump();
 				Assert.True(form.Visible);
 			}
+		}
+		
+		[Fact]
+		public void HelpPageSitsBesideTheProgram()
+		{
+			// CodeBase, as the test runner may run a shadow copy of the assembly
+			string folder = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
+			Assert.True(File.Exists(Path.Combine(folder, "help.html")));
 		}
 		
 		[Fact]
