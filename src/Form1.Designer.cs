@@ -309,7 +309,7 @@ namespace NelkenScale
 					FormWidth = this.Width;
 					MaxOfLength = ActualLength;
 				} else {
-					MaxOfLength = (this.Width - 10) / ((FormWidth - 30) / ActualLength);
+					MaxOfLength = (this.Width - 10) * ActualLength / (FormWidth - 30);
 				}
 				
 				for (int i=1; i < MaxOfLength; i++) {
@@ -390,7 +390,7 @@ namespace NelkenScale
 					FormWidth = this.Height;
 					MaxOfLength = ActualLength;
 				} else {
-					MaxOfLength = (this.Height - 10) / ((FormWidth - 30) / ActualLength);
+					MaxOfLength = (this.Height - 10) * ActualLength / (FormWidth - 30);
 				}
 				
 				for (int i=1; i < MaxOfLength; i++) {
@@ -466,7 +466,7 @@ namespace NelkenScale
 					FormWidth = this.Width;
 					MaxOfLength = ActualLength;
 				} else {
-					MaxOfLength = (this.Width - 10) / ((FormWidth - 30) / ActualLength);
+					MaxOfLength = (this.Width - 10) * ActualLength / (FormWidth - 30);
 				}
 				
 				for (int i=1; i < MaxOfLength; i++) {
@@ -546,7 +546,7 @@ namespace NelkenScale
 					FormWidth = this.Height;
 					MaxOfLength = ActualLength;
 				} else {
-					MaxOfLength = (this.Height - 10) / ((FormWidth - 30) / ActualLength);
+					MaxOfLength = (this.Height - 10) * ActualLength / (FormWidth - 30);
 				}
 				
 				for (int i=1; i < MaxOfLength; i++) {

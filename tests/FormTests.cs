@@ -80,6 +80,13 @@ namespace NelkenScale.Tests
 				Click(form, "mnuLock");
 				Assert.False(((ToolStripMenuItem)form.ContextMenuStrip.Items["mnuLock"]).Checked);
 				AssertTicks(Dark(form, 40, true), Mm(width + 200, 210, 50));
+				
+				// locking a window narrower than the paper's length and 30 pixels
+				Click(form, "mnuA4L");
+				form.Width = 300;
+				Pump();
+				Click(form, "mnuLock");
+				AssertTicks(Dark(form, 40, true), Mm(300, 297, 50), Mm(300, 297, 250));
 			}
 		}
 		
