@@ -687,25 +687,25 @@ namespace NelkenScale
 		
 		void mnuEnd_Click(object sender, System.EventArgs e)
 		{
-			//這フォームを閉じます。
+			//このフォームを閉じます。
 			this.Close();
 		}
 
 		
 		void Form1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			//If左ボタンが押されていれば
+			//左ボタンが押されていれば
 			if((e.Button & System.Windows.Forms.MouseButtons.Left) ==  System.Windows.Forms.MouseButtons.Left) {
-				//這PointStructure(System.Drawing)。
+				//マウスの位置を記憶します。
 				mousePoint = new System.Drawing.Point(-e.X, -e.Y);
 			}
 		}
 		
 		void Form1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			//If左ボタンが押されていれば
+			//左ボタンが押されていれば
 			if((e.Button & System.Windows.Forms.MouseButtons.Left) ==  System.Windows.Forms.MouseButtons.Left) {
-				//これフォーム位置を新しくします。
+				//フォームの位置を新しくします。
 				SetDesktopLocation(this.Left + this.mousePoint.X + e.X, this.Top + this.mousePoint.Y + e.Y);
 			}
 		}
