@@ -226,7 +226,7 @@ namespace NelkenScale
 			// 
 			// lblLeft
 			// 
-			this.lblLeft.Image = ((System.Drawing.Image)(NelkenScale.Properties.Resources.left));
+			this.lblLeft.Image = NelkenScale.Properties.Resources.left;
 			this.lblLeft.Location = new System.Drawing.Point(19, 40);
 			this.lblLeft.Name = "lblLeft";
 			this.lblLeft.Size = new System.Drawing.Size(34, 32);
@@ -235,7 +235,7 @@ namespace NelkenScale
 			// 
 			// lblRight
 			// 
-			this.lblRight.Image = ((System.Drawing.Image)(NelkenScale.Properties.Resources.right));
+			this.lblRight.Image = NelkenScale.Properties.Resources.right;
 			this.lblRight.Location = new System.Drawing.Point(59, 40);
 			this.lblRight.Name = "lblRight";
 			this.lblRight.Size = new System.Drawing.Size(34, 32);
@@ -255,7 +255,7 @@ namespace NelkenScale
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoSize = true;
-			this.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(255)), ((System.Byte)(255)));
+			this.BackColor = System.Drawing.Color.FromArgb(192, 255, 255);
 			this.ClientSize = new System.Drawing.Size(592, 112);
 			this.ContextMenuStrip = this.contextMenuStrip1;
 			this.ControlBox = false;
