@@ -11,7 +11,7 @@ namespace NelkenScale.Tests
 	using Xunit;
 
 	/// <summary>
-	/// The jobs of the ruler, through Form1 as Main creates it, read back from the X screen.
+	/// What the ruler does, through Form1 as Main creates it, read back from the X screen.
 	/// </summary>
 	public class FormTests
 	{
